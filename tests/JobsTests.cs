@@ -98,6 +98,17 @@ public class JobsTests
     }
 
     [Fact]
+    public void RouletteSpinLandsOnExactlyOneColour()
+    {
+        Play("openroulette");
+        for (var spin = 0; spin < 100; spin++)
+        {
+            Assert.Single(Play("placebet", "wait 5").Split(" | ").Intersect(new[] { "black", "red", "green" }));
+            Play("collect");
+        }
+    }
+
+    [Fact]
     public void MenuMovesBetweenScenesKeepingThePurse()
     {
         Assert.Equal("SampleScene: X 0.99 | bet = 1 | $4", Play("opencrash", "plusone"));

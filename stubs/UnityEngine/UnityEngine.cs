@@ -87,6 +87,11 @@ namespace UnityEngine
         {
             return min + (float)random.NextDouble() * (max - min);
         }
+
+        public static int Range(int min, int max)
+        {
+            return random.Next(min, max);
+        }
     }
 }
 

@@ -176,7 +176,7 @@ public void collect()
    }
     void Start()
     {
-        numberlandedon = Random.Range(1f,36.0f);
+        numberlandedon = Random.Range(1, 37);
 
     }
 
