@@ -24,9 +24,9 @@ public class Player
     };
     static readonly string[] displays = { "moneydisplay", "betdisply", "betdisplay", "crashdisplay" };
 
-    public string scene;
+    string scene;
     public List<MonoBehaviour> scripts;
-    public Dictionary<string, GameObject> objects;
+    Dictionary<string, GameObject> objects;
 
     public Player()
     {
