@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -106,6 +107,20 @@ public class JobsTests
             Assert.Single(Play("placebet", "wait 5").Split(" | ").Intersect(new[] { "black", "red", "green" }));
             Play("collect");
         }
+    }
+
+    [Fact]
+    public void RouletteGivesRedAsManyNumbersAsBlack()
+    {
+        Play("openroulette");
+        var roulette = player.scripts.OfType<roulettedisplays>().Single();
+        var landed = new HashSet<float>();
+        for (var spin = 0; spin < 1000; spin++)
+        {
+            Play("collect");
+            landed.Add(roulette.numberlandedon);
+        }
+        Assert.Equal(landed.Count(number => number <= 19), landed.Count(number => number >= 21));
     }
 
     [Fact]

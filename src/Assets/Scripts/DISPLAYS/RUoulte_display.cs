@@ -176,7 +176,7 @@ public void collect()
    }
     void Start()
     {
-        numberlandedon = Random.Range(1, 37);
+        numberlandedon = Random.Range(1, 40);
 
     }
 
