@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// Each test plays lines through the console player, as a user would. The scripts keep the purse and
+// Each test plays lines through the console player, as a user would. The scripts keep the purse, the bets and
 // the multiplier in static fields, so all tests stay in this one class, which xunit runs one at a time.
 public class JobsTests
 {
@@ -12,6 +12,7 @@ public class JobsTests
     {
         addingtobet.money = 5;
         addingtobet.betammount = 0;
+        roulettedisplays.betammount = 0;
         goingup.crash = 0.99f;
         goingup.addval = 0;
     }
@@ -129,5 +130,6 @@ public class JobsTests
         Assert.Equal("SampleScene: X 0.99 | bet = 1 | $4", Play("opencrash", "plusone"));
         Assert.Equal("mainmenu:", Play("openmenu"));
         Assert.Equal("roulette: $4 | bet = 0", Play("openroulette"));
+        Assert.Equal("roulette: $3 | bet = 1", Play("plusone", "openmenu", "openroulette"));
     }
 }

@@ -16,7 +16,7 @@ public GameObject redpicked;
 public GameObject greenpicked;
 public GameObject blackpicked;
 public GameObject spin;
-public float betammount;
+public static float betammount;
 public float numberlandedon;
 
 public float roll;
