@@ -47,7 +47,7 @@ public void placebet()
     
    {
     betprotect.SetActive(true);
-    StartCoroutine(coroutineA());  
+    StartCoroutine(spinwheel());  
    } 
 }
 
@@ -186,7 +186,7 @@ public void collect()
         moneydisplay.GetComponent<Text>().text = "$" + addingtobet.money;
         betdisplay.GetComponent<Text>().text = "bet = " + betammount;
     }
-    IEnumerator coroutineA()
+    IEnumerator spinwheel()
     {
         spin.SetActive(true);
         yield return new WaitForSeconds(5f);
